@@ -3,7 +3,7 @@ using System.Windows.Forms;
 
 namespace sdkGenClass
 {
-	partial class generate
+	public partial class generate
 	{
 	
 		public static int shuffleArray(int[] theArray, int size){
@@ -139,6 +139,48 @@ namespace sdkGenClass
 			
 		}
 
+		/// <summary>
+		/// Returns 1 when no other cell of column col holds digit, 0 otherwise.
+		/// </summary>
+		public static int checkVertical(int row, int col, int digit)
+		{
+			
+			for(int x = 0; x < 9; x++)
+			{
+				if(x != row && ((square)squares[x, col]).val == digit)
+				{
+					return 0;
+				}
+			}
+			
+			return 1;
+			
+		}
+		
+		/// <summary>
+		/// Returns 1 when no other cell of the 3x3 box of (row, col) holds digit, 0 otherwise.
+		/// </summary>
+		public static int checkQuadrant(int row, int col, int digit)
+		{
+			
+			getMinMax(row, 1);
+			getMinMax(col, 2);
+			
+			for(int a = starta; a < stopa; a++)
+			{
+				for(int b = startb; b < stopb; b++)
+				{
+					if((a != row || b != col) && ((square)squares[a, b]).val == digit)
+					{
+						return 0;
+					}
+				}
+			}
+			
+			return 1;
+			
+		}
+		
 		private static int result;
 		private static int retValue;
 
