@@ -121,7 +121,7 @@ namespace sdkGenClass
 			for(x=0; x < 9; x++)
 			{
 				
-				if(checkVertical(row, col, seedArray[x]) == 1)
+				if(checkVertical(row, col, seedArray[x]) == 1 && checkHorizontal(row, col, seedArray[x]) == 1)
 				{
 				
 					if(checkQuadrant(row, col, seedArray[x]) == 1)
@@ -158,6 +158,24 @@ namespace sdkGenClass
 		}
 		
 		/// <summary>
+		/// Returns 1 when no other cell of row row holds digit, 0 otherwise.
+		/// </summary>
+		public static int checkHorizontal(int row, int col, int digit)
+		{
+			
+			for(int x = 0; x < 9; x++)
+			{
+				if(x != col && ((square)squares[row, x]).val == digit)
+				{
+					return 0;
+				}
+			}
+			
+			return 1;
+			
+		}
+		
+		/// <summary>
 		/// Returns 1 when no other cell of the 3x3 box of (row, col) holds digit, 0 otherwise.
 		/// </summary>
 		public static int checkQuadrant(int row, int col, int digit)
@@ -181,6 +199,68 @@ namespace sdkGenClass
 			
 		}
 		
+		/// <summary>
+		/// Fills every cell of squares by backtracking, cell by cell in row order, and returns the
+		/// values as a new grid.
+		/// </summary>
+		public static int[,] fillGrid()
+		{
+			
+			int cell, row, col;
+			square current;
+			
+			for(cell = 0; cell < 81; cell++)
+			{
+				squares[cell / 9, cell % 9] = new square();
+			}
+			
+			cell = 0;
+			
+			while(validateGrid() == 0)
+			{
+				
+				row = cell / 9;
+				col = cell % 9;
+				
+				// A cell reached going forward has no validBits yet: its candidates come in a
+				// new order.
+				if(((square)squares[row, col]).validBits == null)
+				{
+					shuffleArray(seedArray, 9);
+					current = new square();
+					current.validBits = getWorkingNumber(row, col);
+					squares[row, col] = current;
+				}
+				
+				current = (square)squares[row, col];
+				current.val = getNextBit(row, col);
+				
+				// No candidate is left: clear the cell and let the previous one take its next.
+				if(current.val == 0)
+				{
+					current.validBits = null;
+					cell = Math.Max(cell - 1, 0);
+				}
+				else
+				{
+					cell++;
+				}
+				
+				squares[row, col] = current;
+				
+			}
+			
+			gridarray = new int[9,9];
+			
+			for(cell = 0; cell < 81; cell++)
+			{
+				gridarray[cell / 9, cell % 9] = ((square)squares[cell / 9, cell % 9]).val;
+			}
+			
+			return gridarray;
+			
+		}
+
 		private static int result;
 		private static int retValue;
 
