@@ -11,6 +11,8 @@ using System.Xml;
 
 using System.IO;
 
+using sdkGenClass;
+
 
 
 namespace Sdk
@@ -26,6 +28,13 @@ namespace Sdk
         internal static double seconds=double.PositiveInfinity;
         internal static double seconds2=seconds;
 
+        private static Random random = new Random();
+
+        /// <summary>
+        /// When New game dealt the current puzzle.
+        /// </summary>
+        private DateTime started;
+
 
 
         public Form1()
@@ -35,6 +44,178 @@ namespace Sdk
             InitializeComponent();
 
        }
+
+
+        /// <summary>
+        /// Takes a new grid from the generator and makes each cell a hint with a chance of one half.
+        /// </summary>
+        private void NewGame_Click(object sender, EventArgs e)
+
+        {
+
+            answers = generate.fillGrid();
+
+            for (int i = 0; i < 9; i++)
+
+            {
+
+                for (int j = 0; j < 9; j++)
+
+                {
+
+                    tb2[i, j].Text = "";
+
+                    ShowCell(i, j, random.Next(2) == 0);
+
+                }
+
+            }
+
+            started = DateTime.Now;
+
+        }
+
+
+
+        /// <summary>
+        /// A hint cell shows its answer in tb1; any other cell shows its tb2 response instead.
+        /// </summary>
+        private void ShowCell(int i, int j, bool hint)
+
+        {
+
+            tb1[i, j].Text = hint ? answers[i, j].ToString() : "";
+
+            tb1[i, j].Visible = hint;
+
+            tb2[i, j].Visible = !hint;
+
+        }
+
+
+
+        /// <summary>
+        /// Makes the first cell in row order that is no hint and not yet answered right a hint.
+        /// </summary>
+        private void Hint_Click(object sender, EventArgs e)
+
+        {
+
+            if (AskForHint() == 1)
+
+            {
+
+                for (int i = 0; i < 9; i++)
+
+                {
+
+                    for (int j = 0; j < 9; j++)
+
+                    {
+
+                        if (tb1[i, j].Text == "" && tb2[i, j].Text != answers[i, j].ToString())
+
+                        {
+
+                            ShowCell(i, j, true);
+
+                            return;
+
+                        }
+
+                    }
+
+                }
+
+            }
+
+        }
+
+
+
+        /// <summary>
+        /// Compares the grid as the player sees it with the answers; a solve keeps the best time.
+        /// </summary>
+        private void Check_Click(object sender, EventArgs e)
+
+        {
+
+            int[,] numbers = new int[9, 9];
+
+            for (int i = 0; i < 9; i++)
+
+            {
+
+                for (int j = 0; j < 9; j++)
+
+                {
+
+                    // A response that is empty or no number stays 0.
+                    int.TryParse(tb1[i, j].Text != "" ? tb1[i, j].Text : tb2[i, j].Text, out numbers[i, j]);
+
+                }
+
+            }
+
+            if (CheckAllFilled(numbers) == -1)
+
+            {
+
+                MessageBox.Show("Every cell must be filled first.", "Check");
+
+                return;
+
+            }
+
+            for (int i = 0; i < 9; i++)
+
+            {
+
+                for (int j = 0; j < 9; j++)
+
+                {
+
+                    if (numbers[i, j] != answers[i, j])
+
+                    {
+
+                        MessageBox.Show("The puzzle is not solved yet.", "Check");
+
+                        return;
+
+                    }
+
+                }
+
+            }
+
+            double time = (DateTime.Now - started).TotalSeconds;
+
+            seconds = Math.Min(seconds, time);
+
+            MessageBox.Show("Solved in " + time.ToString("0") + " seconds. Best time: " + seconds.ToString("0") + " seconds.", "Check");
+
+        }
+
+
+
+        private void Save_Click(object sender, EventArgs e)
+
+        {
+
+            SaveFileDialog dialog = new SaveFileDialog();
+
+            dialog.Filter = "Saved games (*.xml)|*.xml";
+
+            if (dialog.ShowDialog() == DialogResult.OK)
+
+            {
+
+                WriteFile(dialog.FileName, Path.GetFileNameWithoutExtension(dialog.FileName), answers, tb1, tb2);
+
+            }
+
+        }
 
 
 
