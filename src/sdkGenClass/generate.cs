@@ -140,7 +140,7 @@ namespace sdkGenClass
 		}
 
 		/// <summary>
-		/// Returns 1 when no other cell of column col holds digit, 0 otherwise.
+		/// Returns 1 when no other cell of the column holds digit, 0 otherwise.
 		/// </summary>
 		public static int checkVertical(int row, int col, int digit)
 		{
@@ -158,7 +158,7 @@ namespace sdkGenClass
 		}
 		
 		/// <summary>
-		/// Returns 1 when no other cell of row row holds digit, 0 otherwise.
+		/// Returns 1 when no other cell of the row holds digit, 0 otherwise.
 		/// </summary>
 		public static int checkHorizontal(int row, int col, int digit)
 		{
