@@ -288,6 +288,8 @@ namespace Sdk
 
         {
 
+            XmlWriter w = null;
+
             try
 
             {
@@ -299,7 +301,7 @@ namespace Sdk
                 settings.OmitXmlDeclaration = true;
 
                 // XmlWriter.Create overwrites an existing file at flname.
-                XmlWriter w = XmlWriter.Create(flname, settings);
+                w = XmlWriter.Create(flname, settings);
 
                 // shortflnm becomes the root element name, so it must be a valid XML name.
                 w.WriteStartElement(shortflnm);
@@ -390,6 +392,9 @@ namespace Sdk
             catch (Exception)
 
             {
+
+                // Release the file even when writing failed part way.
+                if (w != null) w.Close();
 
                 MessageBox.Show("there was an error writing your saved game.");
 
