@@ -35,9 +35,7 @@ namespace sdkGenClass
 			}while(s>0);
 					
 			
-			result = 1;	
-	
-			return result;
+			return 1;
 			
 		}
 			
@@ -261,7 +259,6 @@ namespace sdkGenClass
 			
 		}
 
-		private static int result;
 		private static int retValue;
 
 		private static int isValid;
