@@ -241,18 +241,11 @@ namespace Sdk
 
 
         /// <summary>
-        /// Returns -1 if any cell is zero or negative, 0 when all 81 are positive; the array must
-        /// hold at least 81 elements.
+        /// Returns -1 if any cell of the 9x9 grid is zero or negative, 0 when all 81 are positive.
         /// </summary>
         internal static int CheckAllFilled(int[,] numbers)
 
         {
-
-            int[,] copy = new int[9, 9];
-
-            // Array.Copy treats both 2D arrays as flat, so a 9x9 source copies row by row
-            // unchanged.
-            Array.Copy(numbers, copy, numbers.Length);
 
             for (int i = 0; i < 9; i++)
 
@@ -262,7 +255,7 @@ namespace Sdk
 
                 {
 
-                    if (copy[i, j] <= 0)
+                    if (numbers[i, j] <= 0)
 
                     {
 
