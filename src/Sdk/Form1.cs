@@ -310,9 +310,7 @@ namespace Sdk
                         // Cell (2,5) becomes element "row2row5".
                         w.WriteStartElement("row" + i.ToString() + "row" + j.ToString());
 
-                        var data = answers[i, j];
-
-                        w.WriteString(data.ToString());
+                        w.WriteString(answers[i, j].ToString());
 
                         w.WriteEndElement();
 
@@ -330,7 +328,7 @@ namespace Sdk
 
                         w.WriteStartElement("hints" + i.ToString() + "hints" + j.ToString());
 
-                        w.WriteString(tb1[i, j].Text.ToString());
+                        w.WriteString(tb1[i, j].Text);
 
                         w.WriteEndElement();
 
