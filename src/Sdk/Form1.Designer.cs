@@ -17,12 +17,12 @@ namespace Sdk
         /// <summary>
         /// The hints, the digits that the puzzle gives; read-only.
         /// </summary>
-        internal TextBox[,] tb1 = new TextBox[9, 9];
+        internal TextBox[,] hints = new TextBox[9, 9];
 
         /// <summary>
         /// The player's responses, one character each, at the same places as the hints.
         /// </summary>
-        internal TextBox[,] tb2 = new TextBox[9, 9];
+        internal TextBox[,] responses = new TextBox[9, 9];
 
         /// <summary>
         /// The solution grid.
@@ -47,16 +47,16 @@ namespace Sdk
 
                 {
 
-                    tb1[i, j] = new TextBox();
+                    hints[i, j] = new TextBox();
 
-                    tb1[i, j].ReadOnly = true;
+                    hints[i, j].ReadOnly = true;
 
-                    tb2[i, j] = new TextBox();
+                    responses[i, j] = new TextBox();
 
-                    tb2[i, j].MaxLength = 1;
+                    responses[i, j].MaxLength = 1;
 
                     // A small gap stands between the 3x3 boxes.
-                    foreach (TextBox box in new[] { tb1[i, j], tb2[i, j] })
+                    foreach (TextBox box in new[] { hints[i, j], responses[i, j] })
 
                     {
 

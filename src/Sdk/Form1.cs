@@ -63,7 +63,7 @@ namespace Sdk
 
                 {
 
-                    tb2[i, j].Text = "";
+                    responses[i, j].Text = "";
 
                     ShowCell(i, j, random.Next(2) == 0);
 
@@ -78,17 +78,17 @@ namespace Sdk
 
 
         /// <summary>
-        /// A hint cell shows its answer in tb1; any other cell shows its tb2 response instead.
+        /// A hint cell shows its answer in its hints box; any other cell shows its responses box instead.
         /// </summary>
         private void ShowCell(int i, int j, bool hint)
 
         {
 
-            tb1[i, j].Text = hint ? answers[i, j].ToString() : "";
+            hints[i, j].Text = hint ? answers[i, j].ToString() : "";
 
-            tb1[i, j].Visible = hint;
+            hints[i, j].Visible = hint;
 
-            tb2[i, j].Visible = !hint;
+            responses[i, j].Visible = !hint;
 
         }
 
@@ -113,7 +113,7 @@ namespace Sdk
 
                     {
 
-                        if (tb1[i, j].Text == "" && tb2[i, j].Text != answers[i, j].ToString())
+                        if (hints[i, j].Text == "" && responses[i, j].Text != answers[i, j].ToString())
 
                         {
 
@@ -151,7 +151,7 @@ namespace Sdk
                 {
 
                     // A response that is empty or no number stays 0.
-                    int.TryParse(tb1[i, j].Text != "" ? tb1[i, j].Text : tb2[i, j].Text, out numbers[i, j]);
+                    int.TryParse(hints[i, j].Text != "" ? hints[i, j].Text : responses[i, j].Text, out numbers[i, j]);
 
                 }
 
@@ -211,7 +211,7 @@ namespace Sdk
 
             {
 
-                WriteFile(dialog.FileName, Path.GetFileNameWithoutExtension(dialog.FileName), answers, tb1, tb2);
+                WriteFile(dialog.FileName, Path.GetFileNameWithoutExtension(dialog.FileName), answers, hints, responses);
 
             }
 
@@ -277,7 +277,7 @@ namespace Sdk
         /// Returns 1 on success; any exception shows a message box and returns 0 instead of
         /// throwing.
         /// </summary>
-        internal static int WriteFile(string flname, string shortflnm, int[,] answers, TextBox[,] tb1, TextBox[,] tb2)
+        internal static int WriteFile(string fileName, string shortFileName, int[,] answers, TextBox[,] hints, TextBox[,] responses)
 
         {
 
@@ -293,11 +293,11 @@ namespace Sdk
 
                 settings.OmitXmlDeclaration = true;
 
-                // XmlWriter.Create overwrites an existing file at flname.
-                w = XmlWriter.Create(flname, settings);
+                // XmlWriter.Create overwrites an existing file at fileName.
+                w = XmlWriter.Create(fileName, settings);
 
-                // shortflnm becomes the root element name, so it must be a valid XML name.
-                w.WriteStartElement(shortflnm);
+                // shortFileName becomes the root element name, so it must be a valid XML name.
+                w.WriteStartElement(shortFileName);
 
                 for (int i = 0; i < 9; i++)
 
@@ -328,7 +328,7 @@ namespace Sdk
 
                         w.WriteStartElement("hints" + i.ToString() + "hints" + j.ToString());
 
-                        w.WriteString(tb1[i, j].Text);
+                        w.WriteString(hints[i, j].Text);
 
                         w.WriteEndElement();
 
@@ -347,11 +347,11 @@ namespace Sdk
                         w.WriteStartElement("responses" + i.ToString() + "responses" + j.ToString());
 
                         // Empty responses are saved as "0" so every element has text.
-                        if (tb2[i, j].Text != "")
+                        if (responses[i, j].Text != "")
 
                         {
 
-                            w.WriteString(tb2[i, j].Text);
+                            w.WriteString(responses[i, j].Text);
 
                             w.WriteEndElement();
 
