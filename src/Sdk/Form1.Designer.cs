@@ -76,7 +76,7 @@ namespace Sdk
 
             EventHandler[] handlers = { NewGame_Click, Hint_Click, Check_Click, Save_Click };
 
-            for (int k = 0; k < 4; k++)
+            for (int k = 0; k < names.Length; k++)
 
             {
 
