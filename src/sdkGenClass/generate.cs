@@ -224,7 +224,7 @@ namespace sdkGenClass
 				// new order.
 				if(((square)squares[row, col]).validBits == null)
 				{
-					shuffleArray(seedArray, 9);
+					shuffleArray(seedArray, seedArray.Length);
 					current = new square();
 					current.validBits = getWorkingNumber(row, col);
 					squares[row, col] = current;
